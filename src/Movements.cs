@@ -23,8 +23,6 @@ public class Movements : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        float deltaTime = Time.deltaTime;
-
         if (Input.GetKeyDown(KeyCode.Space) && canJump())
         {
             rb.AddForce(Vector3.up * jumpForce, ForceMode.Impulse);
@@ -42,8 +40,8 @@ public class Movements : MonoBehaviour
             Application.Quit();
         }
 
-        player.position = new Vector3(player.transform.position.x + speed * deltaTime, player.transform.position.y, player.position.z);
-        cam.position = new Vector3(player.transform.position.x + 4.14f, cam.position.y, cam.position.z);
+        player.position = new Vector3(player.position.x + speed * Time.deltaTime, player.position.y, player.position.z);
+        cam.position = new Vector3(player.position.x + 4.14f, cam.position.y, cam.position.z);
         player.rotation = new Quaternion(0f, 0f, 0f, 0f);
         speed += increment;
         points += speed / 50f;
@@ -53,6 +51,6 @@ public class Movements : MonoBehaviour
 
     private bool canJump()
     {
-        return transform.position.y < terrain.transform.position.y + 0.5f;
+        return transform.position.y < terrain.position.y + 0.5f;
     }
 }
